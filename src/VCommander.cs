@@ -28,7 +28,7 @@ namespace VCommander {
 
         protected override void ProcessRecord() {
             CommandInvocationIntrinsics invokeCmd = this.InvokeCommand;
-            string ScriptName = "Set-VcmdrVmAttributeByRemoteId $args[0] $args[1] $args[2] $args[3] $args[4]";
+            string script = "Set-VcmdrVmAttributeByRemoteId $args[0] $args[1] $args[2] $args[3] $args[4]";
             bool useLocalScope = false;
             // None keeps the inner command's output out of this cmdlet's pipeline; it only comes
             // back in scriptOut.
@@ -37,7 +37,7 @@ namespace VCommander {
             // containing quotes or spaces reach the inner command intact; the two arrays stay
             // whole as array arguments.
             Collection<PSObject> scriptOut = invokeCmd.InvokeScript(
-                ScriptName,
+                script,
                 useLocalScope,
                 writeToPipeline, 
                 null, 
